@@ -97,13 +97,14 @@ namespace Zenderen.Bulat3
                 Images = new List<string>()
             };
 
+            int ix = 0;
             foreach (Reading x in this.data)
             {
                 if (!x.isSelected)
                     continue;
 
                 var row = new List<string>();
-                row.Add(x.ix.ToString());
+                row.Add((++ix).ToString());
 
                 foreach (string key in colNames)
                     row.Add(x.Fields[key].ToString());
@@ -122,7 +123,7 @@ namespace Zenderen.Bulat3
                 }
             }
 
-            pack.Comments = this.data.Select((x) => x.comment).ToList();
+            pack.Comments = this.data.Where((x) => x.isSelected).Select((x) => x.comment).ToList();
 
             pack.TableTag = "{data_table}" + tagSuffix;
 

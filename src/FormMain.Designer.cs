@@ -1,5 +1,3 @@
-using Zenderen.Bulat3.Properties;
-
 namespace Zenderen.Bulat3
 {
 	partial class FormMain

@@ -9,7 +9,6 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Xml.Serialization;
-using Zenderen.Bulat3.Properties;
 
 namespace Zenderen.Bulat3
 {
@@ -189,6 +188,7 @@ namespace Zenderen.Bulat3
 			if (gridReadings.CurrentRow == null) return;
 
 			Reading read = (Reading)(gridReadings.CurrentRow).DataBoundItem;
+			foreach (Binding bnd in txtCommentReading.DataBindings) bnd.DataSourceUpdateMode = DataSourceUpdateMode.Never;	// Mono keeps cleared bindings writing
 			txtCommentReading.DataBindings.Clear();
 			txtCommentReading.DataBindings.Add("Text", read, "comment", false, DataSourceUpdateMode.OnPropertyChanged);
 			
@@ -223,6 +223,7 @@ namespace Zenderen.Bulat3
 			batch = (Batch)(listBatches.SelectedItem);
 			gridReadings.DataSource = batch.data;
 			// apply a binding of text boxes for batch comments
+			foreach (Binding bnd in txtCommentBatch.DataBindings) bnd.DataSourceUpdateMode = DataSourceUpdateMode.Never;	// Mono keeps cleared bindings writing
 			txtCommentBatch.DataBindings.Clear();
 			txtCommentBatch.DataBindings.Add("Text", batch, "comment", false, DataSourceUpdateMode.OnPropertyChanged);
 			// tune up grid

@@ -105,7 +105,7 @@ namespace Zenderen.Bulat3
                     buttonResetChanges, buttonUndo, buttonRedo });
             editorToolstrip.Enabled = false;
 
-            TopToolStripPanel.Controls.AddRange(new ToolStrip[] { serviceToolstrip});
+            TopToolStripPanel.Controls.AddRange(new ToolStrip[] { serviceToolstrip, editorToolstrip });
 
             buttonPreview.Click += new EventHandler(buttonPreview_Click);
             buttonPrint.Click += new EventHandler(buttonPrint_Click);
@@ -153,7 +153,7 @@ namespace Zenderen.Bulat3
                 }
             }
                    
-            ContentPanel.Controls.Add(webBrowser);
+            ContentPanel.Controls.Add(tabControl);
 
             saveHtmlDialog.FileOk += new CancelEventHandler(saveHtmlDialog_FileOk);
             openDialig.FileOk += new CancelEventHandler(openDialig_FileOk);
