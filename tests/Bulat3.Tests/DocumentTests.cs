@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
 using Xunit;
 
 namespace Zenderen.Bulat3.Tests
@@ -112,6 +113,7 @@ namespace Zenderen.Bulat3.Tests
 			grid.Rows[1].Selected = false;	// pressing row 0 of the two highlighted rows
 			click(0);
 			Assert.Equal(",,,1", headers());
+			Assert.Single(Ui.Get<Chart>(Ui.Get<ChartPanel>(form, "chartPanel"), "chart").Series["data"].Points);
 			Assert.Equal(Color.LightGray, grid.Rows[1].Cells["value"].Style.BackColor);
 
 			grid.ClearSelection();
