@@ -459,7 +459,7 @@ namespace Zenderen.Bulat3
 				xdoc.Save(Path.Combine(Settings.Default.path, commDocName));
 				MessageBox.Show(strings.MessageCommentsSaved);
 			}
-			catch (IOException)
+			catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)	// Mono reports a read-only volume as UnauthorizedAccessException
 			{
 				if (MessageBox.Show(new StringBuilder()
 					.AppendLine(strings.MessageGaugeMemory)
@@ -500,7 +500,10 @@ namespace Zenderen.Bulat3
 
 		private void btnHelp_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(helpFilePath);
+			if (Environment.OSVersion.Platform == PlatformID.Unix)	// Mono's shell start fails for a document: hand it to xdg-open
+				System.Diagnostics.Process.Start("xdg-open", "\"" + helpFilePath + "\"");
+			else
+				System.Diagnostics.Process.Start(helpFilePath);
 		}
 	}
 }

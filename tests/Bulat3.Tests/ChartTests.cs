@@ -57,10 +57,18 @@ namespace Zenderen.Bulat3.Tests
 				Ui.Call(panel, box + "_Validating", null, new CancelEventArgs());
 				return Ui.Get<ToolStripTextBox>(panel, box).Text;
 			};
+			int paints = 0;
+			chart.PostPaint += delegate { paints++; };
+			Func<bool> repainted = () =>
+			{
+				paints = 0;
+				Ui.WaitFor(() => paints > 0, 2000);
+				return paints > 0;
+			};
 
 			Assert.Equal("1", set("boxXmin", "0"));
 			Assert.Equal("2", set("boxXmax", "2"));
-			Assert.True(x.IsZoomed);
+			Assert.True(x.IsZoomed && repainted());
 			Assert.Equal(new[] { 1.0, 2.0 }, new[] { x.ViewMinimum, x.ViewMaximum });
 			Assert.Equal("1", set("boxXmin", "5"));
 			Assert.Equal("2", set("boxXmax", "0"));
@@ -70,6 +78,9 @@ namespace Zenderen.Bulat3.Tests
 			Ui.Click(panel, "btnReset_Click");
 			Assert.False(x.IsZoomed || y.IsZoomed);
 			Assert.Equal(new[] { 1.0, 3.0 }, new[] { x.ViewMinimum, x.ViewMaximum });
+			Assert.True(repainted());
+			Assert.Equal(new[] { 1, 3, 5.1, 5.31 }, new[] { "boxXmin", "boxXmax", "boxYmin", "boxYmax" }
+				.Select(box => Math.Round(double.Parse(Ui.Get<ToolStripTextBox>(panel, box).Text), 3)));
 
 			Func<string, char, bool> refused = (handler, key) =>
 			{

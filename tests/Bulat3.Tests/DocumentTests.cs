@@ -171,18 +171,29 @@ namespace Zenderen.Bulat3.Tests
 			form.Close();
 		}
 
-		[Fact]
-		public void SaveWhereTheFolderCannotBeWrittenCopiesTheDocumentAndOpensTheCopy()
+		[Theory]
+		[InlineData(false)]
+		[InlineData(true)]
+		public void SaveWhereTheFolderCannotBeWrittenCopiesTheDocumentAndOpensTheCopy(bool readOnlyVolume)
 		{
-			string doc = Ui.CopyDoc();
+			string doc = Ui.CopyDoc(), comments = Path.Combine(doc, "comments.xml");
 			string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Path.Combine(target, "Bulat-3"));
 			FormMain form = Ui.Open(doc);
+			if (readOnlyVolume)
+			{	// under Mono a folder in the file's place fails as a read-only volume does, even for root
+				File.Delete(comments);
+				Directory.CreateDirectory(comments);
+			}
 
-			using (new FileStream(Path.Combine(doc, "comments.xml"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+			using (readOnlyVolume ? null : new FileStream(comments, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
 			{
 				var shown = Ui.Run(() => Ui.Click(form, "btnSave_Click"),
-					Ui.Answer(DialogResult.Yes), Ui.Dialog<FolderBrowserDialog>(d => d.SelectedPath = target));
+					Ui.Answer(DialogResult.Yes), Ui.Dialog<FolderBrowserDialog>(d =>
+					{
+						d.SelectedPath = target;
+						if (readOnlyVolume) Directory.Delete(comments);	// a volume's copy holds no such folder
+					}));
 				Assert.StartsWith(strings.MessageGaugeMemory, shown[0]);
 			}
 			string copy = Path.Combine(target, "Bulat-3 (1)");

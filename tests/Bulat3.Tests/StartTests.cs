@@ -91,17 +91,9 @@ namespace Zenderen.Bulat3.Tests
 			string pdf = Ui.Get<string>(form, "helpFilePath");
 			Assert.Equal(Resources.helpdoc, File.ReadAllBytes(pdf));
 
-			try
-			{
-				Ui.Click(form, "btnHelp_Click");
-				Ui.WaitFor(() => File.Exists(opened));
-				Assert.Equal(pdf, File.ReadAllText(opened).Trim());
-			}
-			catch (TargetInvocationException e) when (e.InnerException is System.ComponentModel.Win32Exception)
-			{
-				// Debian's Mono 6.8 finds xdg-open but never runs it for a file that is not executable.
-				Assert.Contains("Process.Start", e.InnerException.StackTrace);
-			}
+			Ui.Click(form, "btnHelp_Click");
+			Ui.WaitFor(() => File.Exists(opened));
+			Assert.Equal(pdf, File.ReadAllText(opened).Trim());
 			form.Close();
 			Assert.False(File.Exists(pdf));
 		}
