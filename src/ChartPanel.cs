@@ -172,8 +172,10 @@ namespace Zenderen.Bulat3
 
 		private void boxXmin_Validating(object sender, CancelEventArgs e)
 		{
-			if (int.TryParse(this.boxXmin.Text, out this.xMin))
+			int value;	// a failed parse leaves the limit as it was
+			if (int.TryParse(this.boxXmin.Text, out value))
 			{
+				this.xMin = value;
 				if (this.xMin < 1)
 					this.xMin = 1;
 				else if (this.xMin > this.xMax)
@@ -185,8 +187,10 @@ namespace Zenderen.Bulat3
 
 		private void boxXmax_Validating(object sender, CancelEventArgs e)
 		{
-			if (int.TryParse(this.boxXmax.Text, out this.xMax))
+			int value;	// a failed parse leaves the limit as it was
+			if (int.TryParse(this.boxXmax.Text, out value))
 			{
+				this.xMax = value;
 				if (this.xMin > this.xMax)
 					this.xMax = this.xMin + 1;
 				this.UpdateBoxes();
@@ -219,8 +223,10 @@ namespace Zenderen.Bulat3
 
 		private void boxYmin_Validating(object sender, CancelEventArgs e)
 		{
-			if (double.TryParse(this.boxYmin.Text, out this.yMin))
+			double value;	// a failed parse leaves the limit as it was
+			if (double.TryParse(this.boxYmin.Text, out value))
 			{
+				this.yMin = value;
 				if(this.yMin > this.yMax)
 					this.yMin = this.yMax;
 				this.UpdateBoxes();
@@ -247,8 +253,10 @@ namespace Zenderen.Bulat3
 
 		private void boxYmax_Validating(object sender, CancelEventArgs e)
 		{
-			if (double.TryParse(this.boxYmax.Text, out this.yMax))
+			double value;	// a failed parse leaves the limit as it was
+			if (double.TryParse(this.boxYmax.Text, out value))
 			{
+				this.yMax = value;
 				if (this.yMin > this.yMax)
 					this.yMax = this.yMin;
 				this.UpdateBoxes();

@@ -72,6 +72,7 @@ namespace Zenderen.Bulat3
 			btnHelp.Text = strings.Help;
 			// set external help
 			helpFilePath = Path.GetTempFileName();
+			File.Delete(helpFilePath);	// only its name is wanted, for the .pdf beside it
 			helpFilePath = Path.ChangeExtension(helpFilePath, "pdf");
 			using (FileStream fs = new FileStream(helpFilePath, FileMode.Create, FileAccess.Write))
 			using (BinaryWriter wr = new BinaryWriter(fs))
@@ -196,7 +197,9 @@ namespace Zenderen.Bulat3
 			try
 			{
 				splitContainer4.Panel1Collapsed = false;
+				Image shown = picReading.Image;
 				picReading.Image = null;
+				if (shown != null) shown.Dispose();	// releases the previous scan's file
 				picReading.Image = Image.FromFile(path);
 				splitContainer4.SplitterDistance = picReading.Image.Height;
 			}
@@ -220,6 +223,7 @@ namespace Zenderen.Bulat3
 
 		void listBatches_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (listBatches.SelectedItem == null) return;	// Items.Clear() on opening another folder leaves no selection
 			batch = (Batch)(listBatches.SelectedItem);
 			gridReadings.DataSource = batch.data;
 			// apply a binding of text boxes for batch comments
@@ -334,7 +338,8 @@ namespace Zenderen.Bulat3
 				foreach (XElement batch in xdoc.Element("doc").Elements("batch"))
 				{
 					string batchName = batch.Attribute("num").Value;
-					Batch batchHandler = batches.Where(x => x.path.Name == batchName).First();
+					Batch batchHandler = batches.Where(x => x.path.Name == batchName).FirstOrDefault();
+					if (batchHandler == null) continue;	// its folder is missing or was skipped
 					xt = batch.FirstNode as XText;
 					if (xt != null) batchHandler.comment = xt.Value.Replace("\n", Environment.NewLine);
 					foreach (XElement reading in batch.Elements("reading"))
@@ -436,9 +441,9 @@ namespace Zenderen.Bulat3
 		void btnSave_Click(object sender, EventArgs e)
 		{
 			// first - try to save on device
+			XElement xdoc = new XElement("doc", new XText(txtCommentDoc.Text));
 			try
 			{
-				XElement xdoc = new XElement("doc", new XText(txtCommentDoc.Text));
 				// comment document level
 				foreach (Batch b in batches)
 				{
@@ -489,6 +494,7 @@ namespace Zenderen.Bulat3
 							File.Copy(fileName, newFile);
 						}
 					}					
+					xdoc.Save(Path.Combine(testPath, commDocName));	// the comments go with the copy
 					OpenDoc(testPath);
 				}
 				catch (IOException)

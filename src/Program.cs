@@ -56,6 +56,7 @@ namespace Zenderen.Bulat3
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             Application.Run(new FormMain());
+            GC.KeepAlive(mutex);    // else a collection may release the mutex while the program runs
         }
 
         /// <summary>

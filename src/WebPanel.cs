@@ -195,9 +195,9 @@ namespace Zenderen.Bulat3
             
             try
             {
-                StreamReader templateReader = new StreamReader(Path.Combine(Application.StartupPath,
-                    "report_template.html"));
-                report_template.Append(templateReader.ReadToEnd());
+                using (StreamReader templateReader = new StreamReader(Path.Combine(Application.StartupPath,
+                    "report_template.html")))
+                    report_template.Append(templateReader.ReadToEnd());
             }
             catch (IOException)
             {

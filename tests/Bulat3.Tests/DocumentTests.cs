@@ -180,6 +180,8 @@ namespace Zenderen.Bulat3.Tests
 			string target = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(Path.Combine(target, "Bulat-3"));
 			FormMain form = Ui.Open(doc);
+			Ui.Get<TabControl>(form, "tabControl2").SelectedIndex = 1;
+			Ui.Get<TextBox>(form, "txtCommentBatch").Text = "Batch note";
 			if (readOnlyVolume)
 			{	// under Mono a folder in the file's place fails as a read-only volume does, even for root
 				File.Delete(comments);
@@ -200,6 +202,7 @@ namespace Zenderen.Bulat3.Tests
 			Assert.True(File.Exists(Path.Combine(copy, "F0001", "00012.png")));
 			Assert.Equal(copy, Settings.Default.path);
 			Assert.EndsWith("(" + copy + ")", form.Text);
+			Assert.Equal("Batch note", ((Batch)Ui.Get<ListBox>(form, "listBatches").SelectedItem).comment);
 			form.Close();
 		}
 	}
