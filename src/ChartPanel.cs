@@ -106,10 +106,7 @@ namespace Zenderen.Bulat3
 						if (Math.Abs(pos.X - pointXPixel) < 2 &&
 							Math.Abs(pos.Y - pointYPixel) < 2)
 						{
-							string tmp;
-							tmp = prop.XValue.ToString("0") + ": " + prop.YValues[0].ToString("0.00") + " " + units;
-
-							tooltip.Show(tmp,
+							tooltip.Show(prop.XValue.ToString("0") + ": " + prop.YValues[0].ToString("0.00") + " " + units,
 										 this.chart, pos.X, pos.Y - 15);
 						}
 					}
@@ -157,15 +154,15 @@ namespace Zenderen.Bulat3
 
 		private void boxInt_KeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (e.KeyChar == (char)('\r'))
+			if (e.KeyChar == '\r')
 			{
 				e.Handled = true;
 				SendKeys.Send("{TAB}");
 				return;
 			}
-			else if (e.KeyChar < (char)('0') || e.KeyChar > (char)('9'))
+			else if (e.KeyChar < '0' || e.KeyChar > '9')
 			{
-				if (e.KeyChar != 8)
+				if (e.KeyChar != (char)Keys.Back)
 					e.Handled = true;
 			}
 		}
@@ -268,15 +265,15 @@ namespace Zenderen.Bulat3
 		{
 			var decimalSeparator = CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator[0];
 
-			if (e.KeyChar == (char)('\r'))
+			if (e.KeyChar == '\r')
 			{
 				e.Handled = true;
 				SendKeys.Send("{TAB}");
 				return;
 			}
-			else if (e.KeyChar < (char)('0') || e.KeyChar > (char)('9'))
+			else if (e.KeyChar < '0' || e.KeyChar > '9')
 			{
-				if(e.KeyChar != '-' && e.KeyChar != decimalSeparator && e.KeyChar != 8)
+				if(e.KeyChar != '-' && e.KeyChar != decimalSeparator && e.KeyChar != (char)Keys.Back)
 					e.Handled = true;
 			}
 		}

@@ -188,7 +188,7 @@ namespace Zenderen.Bulat3
 		{
 			if (gridReadings.CurrentRow == null) return;
 
-			Reading read = (Reading)(gridReadings.CurrentRow).DataBoundItem;
+			Reading read = (Reading)gridReadings.CurrentRow.DataBoundItem;
 			foreach (Binding bnd in txtCommentReading.DataBindings) bnd.DataSourceUpdateMode = DataSourceUpdateMode.Never;	// Mono keeps cleared bindings writing
 			txtCommentReading.DataBindings.Clear();
 			txtCommentReading.DataBindings.Add("Text", read, "comment", false, DataSourceUpdateMode.OnPropertyChanged);
@@ -224,7 +224,7 @@ namespace Zenderen.Bulat3
 		void listBatches_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			if (listBatches.SelectedItem == null) return;	// Items.Clear() on opening another folder leaves no selection
-			batch = (Batch)(listBatches.SelectedItem);
+			batch = (Batch)listBatches.SelectedItem;
 			gridReadings.DataSource = batch.data;
 			// apply a binding of text boxes for batch comments
 			foreach (Binding bnd in txtCommentBatch.DataBindings) bnd.DataSourceUpdateMode = DataSourceUpdateMode.Never;	// Mono keeps cleared bindings writing
@@ -310,16 +310,15 @@ namespace Zenderen.Bulat3
 				{
 					try
 					{
-						Batch newItem = new Batch(p, dateFormat);
-						batchesLocal.Add(newItem);
+						batchesLocal.Add(new Batch(p, dateFormat));
 					}
-					catch (FormatException ex)	// wrong directory name
+					catch (FormatException ex)	// damaged data file
 					{
 						MessageBox.Show(ex.Message, strings.ErrorRead, MessageBoxButtons.OK, MessageBoxIcon.Error);
 					}
 
 				}
-				catch (InvalidOperationException)	// no .xls file but directory correct
+				catch (InvalidOperationException)	// not a batch folder, or no data file in it
 				{
 				}
 			}

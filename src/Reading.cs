@@ -66,7 +66,7 @@ namespace Zenderen.Bulat3
                 dateFormat, null
                 );
             // B-scan records start unselected; every other mode starts selected.
-            isSelected = (mode.value == ModeEnum.BScan ? false : true);
+            isSelected = mode.value != ModeEnum.BScan;
             // The optional B-scan numbers are read only when all three are present, and
             // SetOptional ignores them for other modes.
             if (values.Count >= 14)

@@ -129,7 +129,7 @@ namespace Zenderen.Bulat3
             foreach (DictionaryEntry elem in _report.TagsAndValues)
             {
                 addMenu.DropDownItems.Add(new DropDownString( 
-                    ((string[])(elem.Value))[1], (string)(elem.Key), addString_Click ));
+                    ((string[])elem.Value)[1], (string)elem.Key, addString_Click ));
             }
 
             foreach (GroupReport group in _report.GroupData)
@@ -149,7 +149,7 @@ namespace Zenderen.Bulat3
                 foreach (DictionaryEntry elem in group.TagsAndValues)
                 {
                     currentGroupItem.DropDownItems.AddRange(new ToolStripItem[] { 
-                        new DropDownString( ((string[])(elem.Value))[1], (string)(elem.Key), addString_Click ) });
+                        new DropDownString( ((string[])elem.Value)[1], (string)elem.Key, addString_Click ) });
                 }
             }
                    
