@@ -23,7 +23,7 @@ namespace Zenderen.Bulat3
 
         private void FormReport_FormClosed(object sender, FormClosedEventArgs e)
         {
-            webPanel.WebPanel_ClearTempFiles();
+            webPanel.ClearTempFiles();
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Zenderen.Bulat3
         private ToolStrip serviceToolstrip = new ToolStrip();
 
         private SaveFileDialog saveHtmlDialog = new SaveFileDialog();
-        private OpenFileDialog openDialig = new OpenFileDialog();
+        private OpenFileDialog openDialog = new OpenFileDialog();
 
         private ReportParser parser = new ReportParser();
 
@@ -62,7 +62,7 @@ namespace Zenderen.Bulat3
             tabControl.TabPages[0].Name = browserPageName;
             tabControl.TabPages[1].Name = editorPageName;
             tabControl.TabPages[1].Controls.Add(editor);
-            tabControl.SelectedIndexChanged += WebPanel_SelectedIndexChanged;
+            tabControl.SelectedIndexChanged += tabControl_SelectedIndexChanged;
 
             webBrowser.Dock = DockStyle.Fill;
 
@@ -156,18 +156,18 @@ namespace Zenderen.Bulat3
             ContentPanel.Controls.Add(tabControl);
 
             saveHtmlDialog.FileOk += new CancelEventHandler(saveHtmlDialog_FileOk);
-            openDialig.FileOk += new CancelEventHandler(openDialig_FileOk);
+            openDialog.FileOk += new CancelEventHandler(openDialog_FileOk);
 
             saveHtmlDialog.FileName = "NewTemplate";
             saveHtmlDialog.Filter = "HTML files|*.html";
             saveHtmlDialog.FilterIndex = 1;
             saveHtmlDialog.RestoreDirectory = true;
 
-            openDialig.Filter = "HTML files|*.html";
-            openDialig.FilterIndex = 1;
+            openDialog.Filter = "HTML files|*.html";
+            openDialog.FilterIndex = 1;
             
             reportData = _report;
-            LoadTemplateFromResources();
+            LoadTemplateFromFile();
             parser.Template = editor.Text;
             parser.reportData = reportData;
             editor_UpdateUndoAndRedoButtons();
@@ -180,7 +180,7 @@ namespace Zenderen.Bulat3
             File.WriteAllText((sender as SaveFileDialog).FileName, editor.Text);
         }
 
-        void openDialig_FileOk(object sender, CancelEventArgs e)
+        void openDialog_FileOk(object sender, CancelEventArgs e)
         {
             string pathToFile = (sender as OpenFileDialog).FileName;
             if (File.Exists(pathToFile))
@@ -189,7 +189,7 @@ namespace Zenderen.Bulat3
             }
         }
 
-        private void LoadTemplateFromResources()
+        private void LoadTemplateFromFile()
         {
             StringBuilder report_template = new StringBuilder();
             
@@ -230,7 +230,7 @@ namespace Zenderen.Bulat3
 
         private void buttonResetChanges_Click(object sender, EventArgs e)
         {
-            LoadTemplateFromResources();
+            LoadTemplateFromFile();
         }
 
         private void editor_UpdateUndoAndRedoButtons()
@@ -268,7 +268,7 @@ namespace Zenderen.Bulat3
 
         private void buttonOpenTemplate_Click(object sender, EventArgs e)
         {
-            openDialig.ShowDialog();
+            openDialog.ShowDialog();
         }
 
         private void buttonNewTemplate_Click(object sender, EventArgs e)
@@ -286,7 +286,7 @@ namespace Zenderen.Bulat3
             webBrowser.ShowPrintPreviewDialog();
         }
 
-        void WebPanel_SelectedIndexChanged(object sender, EventArgs e)
+        void tabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
             //Если была вкладка с редактором, то запарсить шаблон
             if (tabControl.SelectedTab.Name == browserPageName)
@@ -301,7 +301,7 @@ namespace Zenderen.Bulat3
             }
         }
 
-        public void WebPanel_ClearTempFiles()
+        public void ClearTempFiles()
         {
             if (reportData.TempFiles != null)
             {
