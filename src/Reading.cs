@@ -7,7 +7,6 @@
  */
 using System;
 using System.Collections.Generic;
-using System.Text;
 using System.ComponentModel;
 using System.Globalization;
 
@@ -62,7 +61,7 @@ namespace Zenderen.Bulat3
             // The date and time tokens are joined with one space, so dateFormat must describe both
             // with a single space between them; a null provider means the current culture is used.
             _date = DateTime.ParseExact(
-                new StringBuilder().AppendFormat(@"{0} {1}", values[9], values[10]).ToString(),
+                string.Format(@"{0} {1}", values[9], values[10]),
                 dateFormat, null
                 );
             // B-scan records start unselected; every other mode starts selected.

@@ -58,10 +58,10 @@ namespace Zenderen.Bulat3
             tabControl.Dock = DockStyle.Fill;
 
             tabControl.TabPages.AddRange(new TabPage[] { browserPage, editorPage });
-            tabControl.TabPages[0].Controls.Add(webBrowser);
-            tabControl.TabPages[0].Name = browserPageName;
-            tabControl.TabPages[1].Name = editorPageName;
-            tabControl.TabPages[1].Controls.Add(editor);
+            browserPage.Controls.Add(webBrowser);
+            browserPage.Name = browserPageName;
+            editorPage.Name = editorPageName;
+            editorPage.Controls.Add(editor);
             tabControl.SelectedIndexChanged += tabControl_SelectedIndexChanged;
 
             webBrowser.Dock = DockStyle.Fill;
@@ -113,8 +113,8 @@ namespace Zenderen.Bulat3
             buttonOpenTemplate.Click += new EventHandler(buttonOpenTemplate_Click);
             buttonSaveTemplate.Click += new EventHandler(buttonSaveTemplate_Click);
             buttonResetChanges.Click += new EventHandler(buttonResetChanges_Click);
-            buttonUndo.Click += (object e, EventArgs n) => { editor.Undo(); };
-            buttonRedo.Click += (object e, EventArgs n) => { editor.Redo(); };
+            buttonUndo.Click += (object sender, EventArgs e) => { editor.Undo(); };
+            buttonRedo.Click += (object sender, EventArgs e) => { editor.Redo(); };
             editor.TextChanged += new EventHandler(editor_TextChanged);
 
             buttonPrint.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
