@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Globalization;
 using System.IO;
@@ -23,23 +24,45 @@ namespace Zenderen.Bulat3.Tests
 			Settings.Default.appfont = null;
 			Settings.Default.lang = "xx";
 			MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.Static | BindingFlags.NonPublic);
-			CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("en-US");
-			var first = new Thread(() => main.Invoke(null, null));
+			CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
+			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 			var before = Application.OpenForms.OfType<FormMain>().ToList();
-			first.Start();
 			FormMain form = null;
-			Ui.WaitFor(() => (form = Application.OpenForms.OfType<FormMain>().Except(before).FirstOrDefault()) != null);
-			CultureInfo.DefaultThreadCurrentUICulture = null;
+			string title = null, button = null, refusal = null;
+			List<string> shown = null;
+			Exception error = null;
+			// Both copies run on this thread: under Mono, a second thread that pumps X events while
+			// the first builds its window can take the event that the first waits for, and both hang.
+			using (var timer = new System.Windows.Forms.Timer() { Interval = 50 })
+			{
+				timer.Tick += delegate
+				{
+					timer.Stop();
+					form = Application.OpenForms.OfType<FormMain>().Except(before).Single();
+					title = form.Text;
+					button = Ui.Get<ToolStripButton>(form, "btnSetPath").Text;
+					refusal = strings.SingleProgramInstanceMessage;
+					try
+					{
+						shown = Ui.Run(() => main.Invoke(null, null), Ui.Answer(DialogResult.OK));
+					}
+					catch (Exception x)
+					{
+						error = x;
+					}
+					form.Close();
+				};
+				timer.Start();
+				main.Invoke(null, null);
+			}
+			Thread.CurrentThread.CurrentCulture = Thread.CurrentThread.CurrentUICulture = culture;
 
+			Assert.Null(error);
 			Assert.Equal("ru-RU", Settings.Default.lang);
 			Assert.NotNull(Settings.Default.appfont);
-			Assert.Equal("Bulat3 v.1.0", form.Invoke(new Func<string>(() => form.Text)));
-			Assert.Equal("Указать путь к папке", form.Invoke(new Func<string>(() => Ui.Get<ToolStripButton>(form, "btnSetPath").Text)));
-
-			var shown = Ui.Run(() => main.Invoke(null, null), Ui.Answer(DialogResult.OK));
-			Assert.Equal(strings.SingleProgramInstanceMessage, shown.Single());
-			form.Invoke(new Action(form.Close));
-			Assert.True(first.Join(10000));
+			Assert.Equal("Bulat3 v.1.0", title);
+			Assert.Equal("Указать путь к папке", button);
+			Assert.Equal(refusal, shown.Single());
 		}
 
 		[Fact]
@@ -84,7 +107,7 @@ namespace Zenderen.Bulat3.Tests
 			string bin = Path.Combine(Path.GetTempPath(), "bulat3-bin-" + Guid.NewGuid().ToString("N"));
 			string opener = Path.Combine(bin, "xdg-open"), opened = Path.Combine(bin, "opened");
 			Directory.CreateDirectory(bin);
-			File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > " + opened + "\n");
+			File.WriteAllText(opener, "#!/bin/sh\necho \"$1\" > " + opened + ".tmp && mv " + opened + ".tmp " + opened + "\n");	// whole, or not yet there
 			System.Diagnostics.Process.Start("chmod", "+x " + opener).WaitForExit();
 			Environment.SetEnvironmentVariable("PATH", bin + ":" + Environment.GetEnvironmentVariable("PATH"));
 			FormMain form = Ui.Main();
