@@ -27,7 +27,6 @@ namespace Zenderen.Bulat3.Tests
 			CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
 			Thread.CurrentThread.CurrentUICulture = new CultureInfo("en-US");
 			var before = Application.OpenForms.OfType<FormMain>().ToList();
-			FormMain form = null;
 			string title = null, button = null, refusal = null;
 			List<string> shown = null;
 			Exception error = null;
@@ -38,7 +37,7 @@ namespace Zenderen.Bulat3.Tests
 				timer.Tick += delegate
 				{
 					timer.Stop();
-					form = Application.OpenForms.OfType<FormMain>().Except(before).Single();
+					FormMain form = Application.OpenForms.OfType<FormMain>().Except(before).Single();
 					title = form.Text;
 					button = Ui.Get<ToolStripButton>(form, "btnSetPath").Text;
 					refusal = strings.SingleProgramInstanceMessage;
